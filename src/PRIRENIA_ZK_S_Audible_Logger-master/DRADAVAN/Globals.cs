@@ -18,7 +18,7 @@ namespace DRADAVAN
         public Globals(int theParentDirectoryLevel = -1)
         {
             SetWorkingDirectoryLevel(theParentDirectoryLevel);
-            m_WorkingDirectory = APP.GetParentDirectory(Directory.GetCurrentDirectory(), m_ParentDirectoryLevel) + "\\";
+            m_WorkingDirectory = GetParentDirectory(Directory.GetCurrentDirectory(), m_ParentDirectoryLevel) + Path.DirectorySeparatorChar;
             string tempFullPath = m_WorkingDirectory + Application.ProductName + ".ini";
             m_ConfigFile = new IniConfigFile(tempFullPath);
 			
@@ -62,7 +62,7 @@ namespace DRADAVAN
             int li;
             for (int i = 0; i < theLevel; i++)
             {
-                li = result.LastIndexOf("\\");
+                li = result.LastIndexOf(Path.DirectorySeparatorChar);
                 if (0 > li)
                     result = "";
                 else result = result.Substring(0, li);
@@ -74,7 +74,7 @@ namespace DRADAVAN
         {
             string theFullFileName;
             string theFileCreationHeader = "[Config]\r\n";
-            string theRootDirectory = APP.GetParentDirectory(Directory.GetCurrentDirectory(), m_ParentDirectoryLevel) + "\\";
+            string theRootDirectory = GetParentDirectory(Directory.GetCurrentDirectory(), m_ParentDirectoryLevel) + Path.DirectorySeparatorChar;
             theFullFileName = theRootDirectory + "Help.htm";
             if (!File.Exists(theFullFileName))
             {
@@ -87,7 +87,7 @@ namespace DRADAVAN
         {
             string theFullFileName;
             string theFileCreationHeader = "[Config]\r\n";
-            string theRootDirectory = APP.GetParentDirectory(Directory.GetCurrentDirectory(), m_ParentDirectoryLevel) + "\\";
+            string theRootDirectory = GetParentDirectory(Directory.GetCurrentDirectory(), m_ParentDirectoryLevel) + Path.DirectorySeparatorChar;
             theFullFileName = theRootDirectory + "Config.ini";
             if (!File.Exists(theFullFileName))
             {
@@ -113,7 +113,7 @@ namespace DRADAVAN
             }
             else
             {
-                result = theDirectory + "\\" + theFilename;
+                result = theDirectory + Path.DirectorySeparatorChar + theFilename;
                 if (!File.Exists(result)) result = "";
                 if (result.Length <= 0)
                 {

@@ -131,12 +131,12 @@ namespace DRADAVAN
 
 						if (theTag.Length > 0)
 							{
-								aTagHelpFilename = Path.GetDirectoryName(m_HelpFilename)+@"\"+ Path.GetFileNameWithoutExtension(m_HelpFilename) + "_"+ theTag + Path.GetExtension(m_HelpFilename);
+								aTagHelpFilename = Path.GetDirectoryName(m_HelpFilename)+Path.DirectorySeparatorChar+ Path.GetFileNameWithoutExtension(m_HelpFilename) + "_"+ theTag + Path.GetExtension(m_HelpFilename);
 								
 								if (!File.Exists(aTagHelpFilename))
 									{
 										aMasterHelpRoot   = Globals.ConfigFile.GetParameter("Options", "MasterHelpRoot", true);
-										aTagHelpFilename  = Path.GetDirectoryName(m_HelpFilename)+@"\"+ aMasterHelpRoot + "_"+ theTag + Path.GetExtension(m_HelpFilename);
+										aTagHelpFilename  = Path.GetDirectoryName(m_HelpFilename)+Path.DirectorySeparatorChar+ aMasterHelpRoot + "_"+ theTag + Path.GetExtension(m_HelpFilename);
 									}
 							}
 						else
