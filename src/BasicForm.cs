@@ -164,7 +164,6 @@ namespace DRADAVAN
 						ControlName, ControlTag, ControlText ));
 			int RetCode = Globals.HelpFile.DisplayHelp( ControlName, ControlTag, "" );
 			DisplayHelpError( RetCode );
-			DisplayStatusError();
 		}
 
 		public virtual void ControlHelpNotRequested( object sender, HelpEventArgs hlpevent )
