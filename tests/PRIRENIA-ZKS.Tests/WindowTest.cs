@@ -39,6 +39,13 @@ namespace PRIRENIA_ZKS.Tests
       }
     }
 
+    // Closes the window; the next use of Form opens a new one
+    protected void Reopen()
+    {
+      m_Form.Dispose();
+      m_Form = null;
+    }
+
     // A control or menu item of the window, by its name in the designer code
     protected T Get<T>(string theName)
     {
