@@ -111,6 +111,7 @@ namespace TORDAVEL
             this.T_ZKS.Multiline = true;
             this.T_ZKS.Name = "T_ZKS";
             this.T_ZKS.ScrollBars = System.Windows.Forms.ScrollBars.Both;
+            this.T_ZKS.ShortcutsEnabled = false;
             this.T_ZKS.Size = new System.Drawing.Size(542, 197);
             this.T_ZKS.TabIndex = 8;
             this.toolTip2.SetToolTip(this.T_ZKS, "Examples:\r\nAFA9XX CT /D /E QRU \r\nAGA9YY UNIT2 NY /D /E /F ZBO 1R NYC EEI\r\n");
@@ -127,6 +128,7 @@ namespace TORDAVEL
             this.T_Display.Multiline = true;
             this.T_Display.Name = "T_Display";
             this.T_Display.ScrollBars = System.Windows.Forms.ScrollBars.Both;
+            this.T_Display.ShortcutsEnabled = false;
             this.T_Display.Size = new System.Drawing.Size(542, 95);
             this.T_Display.TabIndex = 9;
             this.toolTip1.SetToolTip(this.T_Display, "Display of Captured FLDIGI RX Window");
