@@ -1,3 +1,4 @@
+using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
@@ -10,12 +11,14 @@ namespace PRIRENIA_ZKS.Tests
   // Edit Config File and Help start the editor or browser named in [Options]: here a recorder of its arguments
   public class HelpAndEditorTests : WindowTest
   {
-    private readonly string m_Recorder = Path.GetFullPath("recorder.exe");
+    // Named as Windows' default editor, so that it can also stand in for it on PATH
+    private readonly string m_Recorder = Path.GetFullPath(Path.Combine("recorder", "Notepad.exe"));
     private readonly string m_Recorded = Path.GetFullPath("recorded.txt");
 
     public HelpAndEditorTests()
     {
       File.Delete(m_Recorded);
+      Directory.CreateDirectory(Path.GetDirectoryName(m_Recorder));
       File.WriteAllText(m_Recorder, "#!/bin/sh\necho \"$@\" > \"" + m_Recorded + "\"\n");
       Process.Start("chmod", "+x " + m_Recorder).WaitForExit();
     }
@@ -27,10 +30,10 @@ namespace PRIRENIA_ZKS.Tests
       return File.ReadAllText(m_Recorded).Trim();
     }
 
-    private void SetOption(string theKey)
+    private void SetOption(string theKey, string theValue = null)
     {
       Get<TextBox>("T_Display");   // the window, and with it the settings file
-      DRADAVAN.Globals.ConfigFile.SetParameter("Options", theKey, m_Recorder);
+      DRADAVAN.Globals.ConfigFile.SetParameter("Options", theKey, theValue ?? m_Recorder);
     }
 
     [Fact]
@@ -40,6 +43,25 @@ namespace PRIRENIA_ZKS.Tests
       Get<ToolStripMenuItem>("MI_MainMenu_Tools_EditConfigFile").PerformClick();
 
       Assert.Equal(SettingsFile, Recorded());
+    }
+
+    [Fact]
+    public void EditConfigFile_FallsBackToNotepadWhenTheEditorCannotStart()
+    {
+      string path = Environment.GetEnvironmentVariable("PATH");
+      Environment.SetEnvironmentVariable("PATH", Path.GetDirectoryName(m_Recorder) + ":" + path);
+      try
+      {
+        SetOption("Editor", "/nonexistent/editor.exe");
+        Get<ToolStripMenuItem>("MI_MainMenu_Tools_EditConfigFile").PerformClick();
+
+        Assert.Equal(SettingsFile, Recorded());
+        Assert.Contains("Specified Editor Not Available,Using Default", Status);
+      }
+      finally
+      {
+        Environment.SetEnvironmentVariable("PATH", path);
+      }
     }
 
     [Fact]
