@@ -204,7 +204,8 @@ namespace DRADAVAN
 						break;
 					}
 				}
-				if ( start > Constant.ONE )
+				// Only a comment line directly above the section (blank lines aside) goes with it
+				if ( start > Constant.ONE && Regex.IsMatch( text.Substring( start - Constant.TWO, index - start + Constant.TWO ), @"^\r\n;[^\n]*\n\s*$" ) )
 				{
 					text = text.Substring( Constant.ZERO, ( start - Constant.TWO ) ) + text.Substring( index );
 					System.IO.File.WriteAllText( theConfigFilename, text );

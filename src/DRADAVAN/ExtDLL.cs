@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using System.Text;
 
 namespace DRADAVAN
 {
@@ -30,7 +31,7 @@ namespace DRADAVAN
         public static extern void ResetDebugFile();
 
         [DllImport("MFC_DLL.dll", CallingConvention = CallingConvention.Cdecl)]
-        public static extern void GetWindowInformation(uint pWindow, [MarshalAs(UnmanagedType.LPStr)] string pString);
+        public static extern void GetWindowInformation(uint pWindow, [MarshalAs(UnmanagedType.LPStr)] StringBuilder pString);
 
         [DllImport("MFC_DLL.dll", CallingConvention = CallingConvention.Cdecl)]
         public static extern void TestRoutine();

@@ -41,6 +41,9 @@ namespace PRIRENIA_ZKS.Tests
       // A quarter of the equator: pi / 2 * 3958.738 miles
       Assert.Equal(6218.371, Geo.CalculateDistanceFromCoordinates(0, 0, 0, 90), 3);
       Assert.Equal(6218.371, Geo.CalculateDistanceFromCoordinatesHaversine(0, 0, 0, 90), 3);
+      // The same point, and its antipode: rounding must not push the arc cosine past +-1 (NaN)
+      Assert.Equal(0, Geo.CalculateDistanceFromCoordinates(2.5, 0, 2.5, 0), 3);
+      Assert.Equal(12436.742, Geo.CalculateDistanceFromCoordinates(2.5, 0, -2.5, 180), 3);
       Assert.Equal(1, Geo.MilesToKilometers(0.621371), 9);
       Assert.Equal(62.1371, Geo.KilometersToMiles(100), 9);
     }
@@ -154,6 +157,36 @@ namespace PRIRENIA_ZKS.Tests
       Assert.Equal("/a", Globals.GetParentDirectory("/a/b/c", 2));
       Assert.Equal("/a/b/c", Globals.GetParentDirectory("/a/b/c", -1));
       Assert.Equal("", Globals.GetParentDirectory("c", 1));
+    }
+  }
+
+  public class IniConfigFileTests
+  {
+    [Fact]
+    public void RemovingASection_KeepsTheSectionsAboveIt()
+    {
+      string file = Path.Combine(Path.GetTempPath(), "remove-" + Guid.NewGuid().ToString("N") + ".ini");
+      try
+      {
+        IniConfigFile config = new IniConfigFile(file);
+        config.SetParameter("Kept", "Key", "1", false);
+        File.AppendAllText(file, "[Undivided]\r\nKey=2\r\n");
+        config.SetParameter("Divided", "Key", "3", false);
+
+        config.SetParameter("Undivided", "", "", false);
+        Assert.Equal("1", config.GetParameter("Kept", "Key", false));
+        config.SetParameter("Divided", "", "", false);
+
+        // The divider above [Divided] goes with it: those above [ConfigControl] and [Kept] stay
+        string text = File.ReadAllText(file);
+        Assert.DoesNotContain("[Undivided]", text);
+        Assert.DoesNotContain("[Divided]", text);
+        Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(text, ";-{79}").Count);
+      }
+      finally
+      {
+        File.Delete(file);
+      }
     }
   }
 

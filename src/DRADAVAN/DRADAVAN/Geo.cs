@@ -314,9 +314,9 @@ namespace DRADAVAN
       to_latitude = theToLatitude / c_DegreesPerRadian;
       to_longitude = theToLongitude / c_DegreesPerRadian;
 
-      distanceMiles = Math.Acos((Math.Sin(from_latitude) * Math.Sin(to_latitude) + 
+      distanceMiles = Math.Acos(Math.Max(-1.0, Math.Min(1.0, (Math.Sin(from_latitude) * Math.Sin(to_latitude) + 
                                 (Math.Cos(from_latitude) * Math.Cos(to_latitude) *
-                                 Math.Cos(to_longitude - from_longitude)))) * c_EarthRadiusMiles;
+                                 Math.Cos(to_longitude - from_longitude)))))) * c_EarthRadiusMiles;
       return distanceMiles;
     }
     public static double CalculateDistanceFromCoordinatesHaversine(double theFromLatitude, double theFromLongitude, double theToLatitude, double theToLongitude)
