@@ -236,9 +236,8 @@ namespace DRADAVAN {
 			MainMenu_Help_Index();
 		}
 		public virtual void MainMenu_Help_Index() {
-			int result = 0;
 			DisplayFunction("Show Help: Index", null);
-			result = DRADAVAN.Globals.HelpFile.DisplayHelp("Index", "","");			
+			int result = DRADAVAN.Globals.HelpFile.DisplayHelp("Index", "","");			
 			DisplayHelpError(result);
 		}
 		
@@ -255,9 +254,8 @@ namespace DRADAVAN {
 			MainMenu_Help_About();
 		}
 		public virtual void MainMenu_Help_About(){
-			int result = 0;
 			DisplayFunction("Show Help: About", null);
-			result = DRADAVAN.Globals.HelpFile.DisplayHelp("About", "","");	
+			int result = DRADAVAN.Globals.HelpFile.DisplayHelp("About", "","");	
 			DisplayHelpError(result);			
 		}
 #endregion

@@ -69,7 +69,7 @@ namespace DRADAVAN
     public static string ConvertToHex(string theString)
     {
       string hexString = "";
-      char[] chars = new Char[10];
+      char[] chars;
       byte intValue;
 
 
@@ -145,7 +145,6 @@ namespace DRADAVAN
       matches = Regex.Matches(theString, @"\w+");
       for(int count=0; count<matches.Count; count++)
       {
-        camelText = "";
         match = matches[count];
         camelText = match.Value;
         upper = camelText.Substring(0, 1).ToUpper();

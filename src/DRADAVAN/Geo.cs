@@ -26,7 +26,7 @@ namespace DRADAVAN
     public static string CalculateGridsquareFromCoordinates(double theLatitude, double theLongitude, int theLength = 6)
     {
       int interval, xindex, yindex;
-      double xo, yo, xs, ys, xx, yy;
+      double xo, yo, xx, yy;
       string result = "";
 
       // Initialize parameters
@@ -132,7 +132,7 @@ namespace DRADAVAN
     {
       string localGridsquare;
       int index;
-      double pixelArea, interval, temp, result;
+      double pixelArea, interval, result;
       char letter;
 
       // Create local gridsquare from input gridsquare with proper case
@@ -152,8 +152,7 @@ namespace DRADAVAN
 
       // Calculate the center of the gridsquare the recovered result
       pixelArea = 180;
-      temp = pixelArea / 2;
-      result = -temp;
+      result = -pixelArea / 2;
 
       // Calcualte for indexed gridsquare character (18 x 18)
       interval = 18;
@@ -161,8 +160,8 @@ namespace DRADAVAN
       if (localGridsquare.Length >= 2)
       {
         letter = Convert.ToChar(localGridsquare.Substring(1, 1));
-        index = (int) letter - (int) 'A';
-        result += (pixelArea * (double) index);
+        index = letter - 'A';
+        result += (pixelArea * index);
       }
 
       // Calculate for indexed gridsquare character (10 x 10)
@@ -171,8 +170,8 @@ namespace DRADAVAN
       if (localGridsquare.Length >= 4)
       {
         letter = Convert.ToChar(localGridsquare.Substring(3, 1));
-        index = (int) letter - (int) '0';
-        result += (pixelArea * (double) index);
+        index = letter - '0';
+        result += (pixelArea * index);
       }
 
       // Calculate for indexed gridsquare character (24 x 24)
@@ -181,8 +180,8 @@ namespace DRADAVAN
       if (localGridsquare.Length >= 6)
       {
         letter = Convert.ToChar(localGridsquare.Substring(5, 1));
-        index = (int) letter - (int) 'a';
-        result += (pixelArea * (double) index);
+        index = letter - 'a';
+        result += (pixelArea * index);
       }
 
       // Calculate for indexed gridsquare character (10 x 10)
@@ -191,8 +190,8 @@ namespace DRADAVAN
       if (localGridsquare.Length >= 8)
       {
         letter = Convert.ToChar(localGridsquare.Substring(7, 1));
-        index = (int) letter - (int) '0';
-        result += (pixelArea * (double) index);
+        index = letter - '0';
+        result += (pixelArea * index);
       }
 
       return result;
@@ -201,7 +200,7 @@ namespace DRADAVAN
     {
       string localGridsquare;
       int index;
-      double pixelArea, interval, temp, result;
+      double pixelArea, interval, result;
       char letter;
 
       // Create local gridsquare from input gridsquare with proper case
@@ -222,8 +221,7 @@ namespace DRADAVAN
 
       // Calculate the center of the gridsquare the recovered result
       pixelArea = 360;
-      temp = pixelArea / 2;
-      result = -temp;
+      result = -pixelArea / 2;
 
       // Calcualte for indexed gridsquare character (18 x 18)
       interval = 18;
@@ -231,8 +229,8 @@ namespace DRADAVAN
       if (localGridsquare.Length >= 2)
       {
           letter = Convert.ToChar(localGridsquare.Substring(0, 1));
-          index = (int) letter - (int) 'A';
-          result += (pixelArea * (double) index);
+          index = letter - 'A';
+          result += (pixelArea * index);
       }
 
       // Calculate for indexed gridsquare character (10 x 10)
@@ -241,8 +239,8 @@ namespace DRADAVAN
       if (localGridsquare.Length >= 4)
       {
           letter = Convert.ToChar(localGridsquare.Substring(2, 1));
-          index = (int) letter - (int) '0';
-          result += (pixelArea * (double) index);
+          index = letter - '0';
+          result += (pixelArea * index);
       }
 
       // Calculate for indexed gridsquare character (24 x 24)
@@ -251,8 +249,8 @@ namespace DRADAVAN
       if (localGridsquare.Length >= 6)
       {
         letter = Convert.ToChar(localGridsquare.Substring(4, 1));
-        index = (int) letter - (int) 'a';
-        result += (pixelArea * (double) index);
+        index = letter - 'a';
+        result += (pixelArea * index);
       }
 
       // Calculate for indexed gridsquare character (10 x 10)
@@ -261,8 +259,8 @@ namespace DRADAVAN
       if (localGridsquare.Length >= 8)
       {
         letter = Convert.ToChar(localGridsquare.Substring(6, 1));
-        index = (int) letter - (int) '0';
-        result += (pixelArea * (double) index);
+        index = letter - '0';
+        result += (pixelArea * index);
       }
 
       return result;

@@ -19,8 +19,7 @@ namespace DRADAVAN
         {
             SetWorkingDirectoryLevel(theParentDirectoryLevel);
             m_WorkingDirectory = GetParentDirectory(Directory.GetCurrentDirectory(), m_ParentDirectoryLevel) + Path.DirectorySeparatorChar;
-            string tempFullPath = m_WorkingDirectory + Application.ProductName + ".ini";
-            m_ConfigFile = new IniConfigFile(tempFullPath);
+            m_ConfigFile = new IniConfigFile(m_WorkingDirectory + Application.ProductName + ".ini");
 			
             string tempHelpFullPath, tempHelpFullPath2, HelpPath;
 
@@ -101,7 +100,6 @@ namespace DRADAVAN
             string result = "";
             string startDirectory = "";
             string[] possibleDirectoryList;
-            int directoryCount;
             string parentDirectory;
 
             if (0 >= theStopLimit) return ""; // Too many search attempts...
@@ -125,7 +123,6 @@ namespace DRADAVAN
                     {
                         possibleDirectoryList = new string[0];
                     }
-                    directoryCount = possibleDirectoryList.GetLength(0);
                     foreach (string possibleDirectory in possibleDirectoryList)
                     {
                         if (possibleDirectory != theDownDirectoryLimit)

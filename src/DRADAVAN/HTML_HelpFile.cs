@@ -83,7 +83,6 @@ namespace DRADAVAN
 					{
 						int		aRetVal;
 						string aURL;
-						string aHelpFilename;
 						string aTagHelpFilename;
 						string aMasterHelpRoot;
 						string aBrowser		 = string.Empty;

@@ -140,7 +140,7 @@ namespace DRADAVAN
 			SetParameter( "ConfigControl", "Updated", DateTime.Now.ToString(), false );
 			SetParameter( "ConfigControl", "Accessed", System.DateTime.Now.ToString(), false );
 			NewFile = "";
-			NewFile += "; Accesses to Determine Help File Browser or Config File Editor Are Not Marked" + "\r\n";;
+			NewFile += "; Accesses to Determine Help File Browser or Config File Editor Are Not Marked" + "\r\n";
 			NewFile += "\r\n";
 			File.AppendAllText( m_ConfigFilename, NewFile );
 		}
@@ -219,7 +219,6 @@ namespace DRADAVAN
 		public string GetParameter( string theSection, string theKey, bool theUpdateMarked = true )
 		{
 			StringBuilder Parameter = new StringBuilder( 255 );
-			int ParameterSize;
 			string[] Items = new string[c_ArraySize];
 			int i;
 			if ( theSection.Length <= Constant.ZERO )
@@ -246,7 +245,7 @@ namespace DRADAVAN
 			}
 			else
 			{
-				ParameterSize = GetPrivateProfileString( theSection, theKey, "", Parameter, 255, m_ConfigFilename );
+				GetPrivateProfileString( theSection, theKey, "", Parameter, 255, m_ConfigFilename );
 			}
 
 			if ( theUpdateMarked )
@@ -265,16 +264,14 @@ namespace DRADAVAN
 			string[] Sections = new string[c_ArraySize];
 			StringBuilder NewValue = new StringBuilder();
 			Byte B;
-			int t = GetPrivateProfileSectionNames( SectionByteArray, 64000, m_ConfigFilename );
-			int i, j;
-			i = j = Constant.ZERO;
+			GetPrivateProfileSectionNames( SectionByteArray, 64000, m_ConfigFilename );
+			int i = Constant.ZERO;
 			NewValue.Clear();
 			for ( int k = Constant.ZERO; true; k++ )
 			{
 				if ( SectionByteArray[k] == Constant.ZERO )
 				{
-					string SectionName = NewValue.ToString();
-					Sections[i] = SectionName;
+					Sections[i] = NewValue.ToString();
 					i++;
 					k++;
 					NewValue.Clear();
@@ -282,7 +279,6 @@ namespace DRADAVAN
 				if ( SectionByteArray[k] == Constant.ZERO ) break;
 				B = SectionByteArray[k];
 				NewValue.Append( (char)B );
-				j++;
 			}
 			WritePrivateProfileString( "ConfigControl", "Accessed", System.DateTime.Now.ToString(), m_ConfigFilename );
 			WritePrivateProfileString( "ConfigControl", "Application", APP.GetApplicationConfigInfo(), m_ConfigFilename );
@@ -296,18 +292,16 @@ namespace DRADAVAN
 			string[] Keys = new string[c_ArraySize];
 			StringBuilder NewValue = new StringBuilder();
 			Byte B;
-			int t = GetPrivateProfileSection( theSection, OptionByteArray, 64000, m_ConfigFilename );
+			GetPrivateProfileSection( theSection, OptionByteArray, 64000, m_ConfigFilename );
 			bool Ignore;
-			int i, j;
-			i = j = Constant.ZERO;
+			int i = Constant.ZERO;
 			NewValue.Clear();
 			Ignore = false;
 			for ( int k = Constant.ZERO; true; k++ )
 			{
 				if ( OptionByteArray[k] == Constant.ZERO )
 				{
-					string SectionName = NewValue.ToString();
-					Keys[i] = SectionName;
+					Keys[i] = NewValue.ToString();
 					i++;
 					k++;
 					NewValue.Clear();
@@ -317,7 +311,6 @@ namespace DRADAVAN
 				B = OptionByteArray[k];
 				if ( B == '=' ) Ignore = true;
 				if ( !Ignore) NewValue.Append( (char)B );
-				j++;
 			}
 			WritePrivateProfileString( "ConfigControl", "Accessed", System.DateTime.Now.ToString(), m_ConfigFilename );
 			WritePrivateProfileString( "ConfigControl", "Application", APP.GetApplicationConfigInfo(), m_ConfigFilename );

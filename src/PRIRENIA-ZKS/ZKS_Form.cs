@@ -49,12 +49,9 @@ namespace TORDAVEL
 
         private void SaveMacroParameters()
         {
-            string param;
             string iniMacroSection = "Macros";
-            param = T_Macro_ID_Before_TO_FLDIGI.Text;
-            DRADAVAN.Globals.ConfigFile.SetParameter(iniMacroSection, "FLDIGI_Macro.Before", param, true);
-            param = T_Macro_ID_After_TO_FLDIGI.Text;
-            DRADAVAN.Globals.ConfigFile.SetParameter(iniMacroSection, "FLDIGI_Macro.After", param, true);
+            DRADAVAN.Globals.ConfigFile.SetParameter(iniMacroSection, "FLDIGI_Macro.Before", T_Macro_ID_Before_TO_FLDIGI.Text, true);
+            DRADAVAN.Globals.ConfigFile.SetParameter(iniMacroSection, "FLDIGI_Macro.After", T_Macro_ID_After_TO_FLDIGI.Text, true);
         }
 
         private void CreateZKS(string theText)
@@ -64,16 +61,14 @@ namespace TORDAVEL
             string iniCheckInToken = DRADAVAN.Globals.ConfigFile.GetParameter(iniParsingSection, "CheckIn", true);
             string iniCheckInHeaderToken = DRADAVAN.Globals.ConfigFile.GetParameter(iniParsingSection, "CheckInHead", true);
 
-            string patternZKE = iniCheckInToken;
-            string token = iniCheckInHeaderToken;
-            MatchCollection mZKEs = System.Text.RegularExpressions.Regex.Matches(theText, patternZKE, RegexOptions.IgnoreCase);
+            MatchCollection mZKEs = System.Text.RegularExpressions.Regex.Matches(theText, iniCheckInToken, RegexOptions.IgnoreCase);
             Int32 index = 0;
             T_ZKS.Clear();
             foreach (Match m in mZKEs)
             {
                 string zke = m.Value;
-                if (zke.Length > token.Length)
-                    zke = m.Value.Substring(token.Length);
+                if (zke.Length > iniCheckInHeaderToken.Length)
+                    zke = m.Value.Substring(iniCheckInHeaderToken.Length);
                 parsedZKS = DecodeZKE(zke);
                 if (parsedZKS.Length > 0)
                 {
@@ -219,8 +214,7 @@ namespace TORDAVEL
                 s += "|";
                 pattern += s;
             }
-            string p = pattern;
-            pattern = p.TrimEnd('|');
+            pattern = pattern.TrimEnd('|');
 
             pattern += ")";
             return pattern;
@@ -389,8 +383,7 @@ namespace TORDAVEL
             DisplayFunction("Configure ZKS Window Font");
             string strStatus = null;
             string strError = null;
-            Control theControl = T_ZKS;
-            DRADAVAN.GUI.FontSelectionStatus status = DRADAVAN.GUI.ConfigureFont(theControl);
+            DRADAVAN.GUI.FontSelectionStatus status = DRADAVAN.GUI.ConfigureFont(T_ZKS);
             switch (status)
             {
                 default:
@@ -404,7 +397,7 @@ namespace TORDAVEL
                     strStatus = "Font Selected";
                     break;
                 case DRADAVAN.GUI.FontSelectionStatus.FontSelectionError:
-                    strStatus = "Font Not Changed"; ;
+                    strStatus = "Font Not Changed";
                     strError = "NOT a Valid TRUE-TYPE Font";
                     break;
             }
@@ -430,7 +423,7 @@ namespace TORDAVEL
                     strStatus = "Color Selected";
                     break;
                 case DRADAVAN.GUI.ColorSelectionStatus.ColorSelectionError:
-                    strStatus = "Color Not Changed"; ;
+                    strStatus = "Color Not Changed";
                     strError = "Color Selected is NOT a Valid Color";
                     break;
             }
@@ -456,7 +449,7 @@ namespace TORDAVEL
                     strStatus = "Color Selected";
                     break;
                 case DRADAVAN.GUI.ColorSelectionStatus.ColorSelectionError:
-                    strStatus = "Color Not Changed"; ;
+                    strStatus = "Color Not Changed";
                     strError = "Color Selected is NOT a Valid Color";
                     break;
             }
@@ -476,8 +469,7 @@ namespace TORDAVEL
             DisplayFunction("Configure Display Window Font");
             string strStatus = null;
             string strError = null;
-            Control theControl = T_Display;
-            DRADAVAN.GUI.FontSelectionStatus status = DRADAVAN.GUI.ConfigureFont(theControl);
+            DRADAVAN.GUI.FontSelectionStatus status = DRADAVAN.GUI.ConfigureFont(T_Display);
             switch (status)
             {
                 default:
@@ -491,7 +483,7 @@ namespace TORDAVEL
                     strStatus = "Font Selected";
                     break;
                 case DRADAVAN.GUI.FontSelectionStatus.FontSelectionError:
-                    strStatus = "Font Not Changed"; ;
+                    strStatus = "Font Not Changed";
                     strError = "NOT a Valid TRUE-TYPE Font";
                     break;
             }
@@ -517,7 +509,7 @@ namespace TORDAVEL
                     strStatus = "Color Selected";
                     break;
                 case DRADAVAN.GUI.ColorSelectionStatus.ColorSelectionError:
-                    strStatus = "Color Not Changed"; ;
+                    strStatus = "Color Not Changed";
                     strError = "Color Selected is NOT a Valid Color";
                     break;
             }
@@ -543,7 +535,7 @@ namespace TORDAVEL
                     strStatus = "Color Selected";
                     break;
                 case DRADAVAN.GUI.ColorSelectionStatus.ColorSelectionError:
-                    strStatus = "Color Not Changed"; ;
+                    strStatus = "Color Not Changed";
                     strError = "Color Selected is NOT a Valid Color";
                     break;
             }
@@ -561,9 +553,8 @@ namespace TORDAVEL
         private void TextBox_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
             Control theControl = (Control)sender;
-            string theControlName = theControl.Name;
             string theWindow;
-            switch (theControlName)
+            switch (theControl.Name)
             {
                 case "T_Display":
                     theWindow = "Display Window";
@@ -580,7 +571,6 @@ namespace TORDAVEL
                 switch (e.KeyCode.ToString())
                 {
                     case "C":
-                        e.IsInputKey = false;
                         e.IsInputKey = true;
                         CopyControlToClipboard(theControl);
                         String strFunction = string.Format("Copy from {0}", theWindow);
@@ -588,7 +578,6 @@ namespace TORDAVEL
                         DisplayStatusError();
                         break;
                     case "X":
-                        e.IsInputKey = false;
                         e.IsInputKey = true;
                         CutControlToClipboard(theControl);
                         strFunction = string.Format("Cut from {0}", theWindow);
@@ -596,7 +585,6 @@ namespace TORDAVEL
                         DisplayStatusError();
                         break;
                     case "V":
-                        e.IsInputKey = false;
                         e.IsInputKey = true;
                         PasteControlFromClipboard(theControl);
                         strFunction = string.Format("Paste to {0}", theWindow);
