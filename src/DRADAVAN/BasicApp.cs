@@ -182,15 +182,15 @@ namespace DRADAVAN {
 		}
 		public virtual void MainMenu_Tools_EditConfigFile(){
 			DisplayFunction("Edit Configuration File", null);
-			string displayMessage = null;
 			string statusMessage = null;
+			string errorMessage = null;
 			int saveErrorNumber = DRADAVAN.Globals.ConfigFile.Edit("");
 			if(saveErrorNumber == 0){
-				displayMessage = null;
+				statusMessage = null;
 			}else{
-				displayMessage = "Specified Editor Not Available,Using Default";
+				statusMessage = "Specified Editor Not Available,Using Default";
 			}
-			DisplayStatusError(displayMessage,statusMessage);
+			DisplayStatusError(statusMessage,errorMessage);
 		}//END MainMenu_Tools_EditConfigFile()
 
 		private void resetConfigFileToolStripMenuItem_Click(object sender, System.EventArgs e) {
@@ -198,18 +198,18 @@ namespace DRADAVAN {
 		}
 		public virtual void MainMenu_Tools_ResetConfigFile(){
 			DisplayFunction("Reset Configuration File", null);
-			string displayMessage = null;
 			string statusMessage = null;
+			string errorMessage = null;
 
 			string configFilename = DRADAVAN.Globals.ConfigFile.ConfigFilename;
 			string inifileNamePath = configFilename + ".ini";
 			if( File.Exists(inifileNamePath) ){
 				File.Copy(inifileNamePath, configFilename, true);
-				statusMessage = null;
+				errorMessage = null;
 			}else{
-				statusMessage = string.Format("{0} Does Not Exist",Path.GetFileName(inifileNamePath));
+				errorMessage = string.Format("{0} Does Not Exist",Path.GetFileName(inifileNamePath));
 			}
-			DisplayStatusError(displayMessage,statusMessage);
+			DisplayStatusError(statusMessage,errorMessage);
 		}//END MainMenu_Tools_ResetConfigFile()
 		#endregion
 		

@@ -322,12 +322,12 @@ namespace DRADAVAN
 		// Validate Mouse Position to Button
 		public bool ClickIsValid( object sender, MouseEventArgs e )
 		{
-			Control TXT = (Control)sender;
+			Control CTL = (Control)sender;
 
 			if ( e.X < Constant.ZERO ) return false;
 			if ( e.Y < Constant.ZERO ) return false;
-			if ( e.X > TXT.Width ) return false;
-			if ( e.Y > TXT.Height ) return false;
+			if ( e.X > CTL.Width ) return false;
+			if ( e.Y > CTL.Height ) return false;
 
 			return true;
 		}

@@ -343,15 +343,15 @@ namespace DRADAVAN
     }
     public static Color EncodeColor(string theColorName)
     {
-      Color colorName;
+      Color color;
       string colorPatternGroup;
       string colorRValue, colorGValue, colorBValue, colorAValue;
       int colorR, colorG, colorB, colorA;
 
       // Initialize from the color name
-      colorName = Color.FromName(theColorName);
+      color = Color.FromName(theColorName);
 
-      if (colorName.ToKnownColor().ToString() != theColorName)
+      if (color.ToKnownColor().ToString() != theColorName)
       {
         // Convert from ARGB code to Color if text
         // is in 8 digit hexadecimal form.
@@ -369,14 +369,14 @@ namespace DRADAVAN
           colorB = Convert.ToInt32(Conv.HexToDecimal(colorBValue));
 
           // Reconstitute Color from Recovered Bytes
-          colorName = Color.FromArgb(colorA, colorR, colorG, colorB);
+          color = Color.FromArgb(colorA, colorR, colorG, colorB);
         }
         else
         {
-          colorName = Color.Black;
+          color = Color.Black;
         }
       }
-      return colorName;
+      return color;
     }
     public static string DecodeColor(Color theColor)
     {

@@ -21,14 +21,14 @@ namespace DRADAVAN
             m_WorkingDirectory = GetParentDirectory(Directory.GetCurrentDirectory(), m_ParentDirectoryLevel) + Path.DirectorySeparatorChar;
             m_ConfigFile = new IniConfigFile(m_WorkingDirectory + Application.ProductName + ".ini");
 			
-            string tempHelpFullPath, tempHelpFullPath2, HelpPath;
+            string htmHelpFullPath, mhtHelpFullPath, HelpPath;
 
-            tempHelpFullPath2 = m_WorkingDirectory + Application.ProductName + ".mht";
-            tempHelpFullPath = m_WorkingDirectory + Application.ProductName + ".htm";
+            mhtHelpFullPath = m_WorkingDirectory + Application.ProductName + ".mht";
+            htmHelpFullPath = m_WorkingDirectory + Application.ProductName + ".htm";
 			
-            if (System.IO.File.Exists(tempHelpFullPath2))
-                 HelpPath = tempHelpFullPath2;
-            else HelpPath = tempHelpFullPath;
+            if (System.IO.File.Exists(mhtHelpFullPath))
+                 HelpPath = mhtHelpFullPath;
+            else HelpPath = htmHelpFullPath;
 
             m_HelpFile = new HTML_HelpFile( HelpPath );
         }
@@ -58,13 +58,13 @@ namespace DRADAVAN
         {
             if (0 > theLevel) return theStartingDirectory;
             string result = theStartingDirectory;
-            int li;
+            int separatorIndex;
             for (int i = 0; i < theLevel; i++)
             {
-                li = result.LastIndexOf(Path.DirectorySeparatorChar);
-                if (0 > li)
+                separatorIndex = result.LastIndexOf(Path.DirectorySeparatorChar);
+                if (0 > separatorIndex)
                     result = "";
-                else result = result.Substring(0, li);
+                else result = result.Substring(0, separatorIndex);
             }
             return result;
         }

@@ -155,45 +155,45 @@ namespace TORDAVEL
 
         private void CopyControlToClipboard(Control theControl)
         {
-            TextBox T1 = (TextBox)theControl;
-            if (T1.SelectedText.Length > 0)
-                Clipboard.SetText(T1.SelectedText);
-            else if (T1.Text.Length > 0)
-                Clipboard.SetText(T1.Text);
+            TextBox textBox = (TextBox)theControl;
+            if (textBox.SelectedText.Length > 0)
+                Clipboard.SetText(textBox.SelectedText);
+            else if (textBox.Text.Length > 0)
+                Clipboard.SetText(textBox.Text);
             else
                 Clipboard.Clear();
         }
 
         private void CutControlToClipboard(Control theControl)
         {
-            TextBox T1 = (TextBox)theControl;
-            if (T1.SelectedText.Length > 0)
+            TextBox textBox = (TextBox)theControl;
+            if (textBox.SelectedText.Length > 0)
             {
-                Clipboard.SetText(T1.SelectedText);
-                T1.SelectedText = "";
+                Clipboard.SetText(textBox.SelectedText);
+                textBox.SelectedText = "";
             }
-            else if (T1.Text.Length > 0)
+            else if (textBox.Text.Length > 0)
             {
-                Clipboard.SetText(T1.Text);
-                T1.Clear();
+                Clipboard.SetText(textBox.Text);
+                textBox.Clear();
             }
             else
             {
                 Clipboard.Clear();
-                T1.Clear();
+                textBox.Clear();
             }
         }
 
         private void PasteControlFromClipboard(Control theControl)
         {
-            TextBox T1 = (TextBox)theControl;
-            if (T1.SelectedText.Length > 0)
+            TextBox textBox = (TextBox)theControl;
+            if (textBox.SelectedText.Length > 0)
             {
-                T1.SelectedText = Clipboard.GetText();
+                textBox.SelectedText = Clipboard.GetText();
             }
             else
             {
-                T1.Paste(Clipboard.GetText());
+                textBox.Paste(Clipboard.GetText());
             }
         }
 
@@ -223,11 +223,11 @@ namespace TORDAVEL
         private void B_Test_Click(object sender, EventArgs e)
         {
             DisplayFunction("Test");
-            Test05();
+            TestWindowParameters();
             DisplayStatusError();
         }
 
-        private void Test05()
+        private void TestWindowParameters()
         {
             T_ZKS.Clear();
             T_ZKS.Text += "N0CALL\r\n";
@@ -240,7 +240,7 @@ namespace TORDAVEL
             T_Display.Text += DRADAVAN.GUI.DisplayControlParameters(T_Display);
         }
 
-        private void Test04()
+        private void TestEncodeColor()
         {
             Color myColor = DRADAVAN.GUI.EncodeColor("FFFF8000");
             String myDisplay = "Test04\r\n";
@@ -250,7 +250,7 @@ namespace TORDAVEL
             T_Display.Text = myDisplay;
         }
 
-        private void Test03()
+        private void TestForeAndBackColor()
         {
             Color myForegroundColor = Color.FromName("Green");
             Color myBackColor = Color.FromName("Black");
@@ -263,7 +263,7 @@ namespace TORDAVEL
             T_Display.Text = myDisplay;
         }
 
-        private void Test02()
+        private void TestKnownColors()
         {
             String myDisplay = "Test02\r\n";
             foreach (KnownColor k in Enum.GetValues(typeof(KnownColor)))
@@ -271,7 +271,7 @@ namespace TORDAVEL
             T_Display.Text = myDisplay;
         }
 
-        private void Test01(object sender)
+        private void TestButtonFont(object sender)
         {
             String sizeString = "8";
             String nameString = "xx";
