@@ -74,7 +74,7 @@ namespace DRADAVAN
             string theFullFileName;
             string theFileCreationHeader = "[Config]\r\n";
             string theRootDirectory = GetParentDirectory(Directory.GetCurrentDirectory(), m_ParentDirectoryLevel) + Path.DirectorySeparatorChar;
-            theFullFileName = theRootDirectory + "Help.htm";
+            theFullFileName = theRootDirectory + HTML_HelpFile.c_DefaultFilename;
             if (!File.Exists(theFullFileName))
             {
                 File.AppendAllText(theFullFileName, theFileCreationHeader);
@@ -87,7 +87,7 @@ namespace DRADAVAN
             string theFullFileName;
             string theFileCreationHeader = "[Config]\r\n";
             string theRootDirectory = GetParentDirectory(Directory.GetCurrentDirectory(), m_ParentDirectoryLevel) + Path.DirectorySeparatorChar;
-            theFullFileName = theRootDirectory + "Config.ini";
+            theFullFileName = theRootDirectory + IniConfigFile.c_DefaultFilename;
             if (!File.Exists(theFullFileName))
             {
                 File.AppendAllText(theFullFileName, theFileCreationHeader);
