@@ -41,7 +41,7 @@ namespace DRADAVAN
           if (indexLF < 0)
           {
             // Found CR with no LF 
-            newString += theString.Substring(position, indexCR - position);
+            newString += theString.Substring(position, indexCR - position) + "\r\n";
             position = indexCR + 1;
           }
           else
@@ -54,8 +54,8 @@ namespace DRADAVAN
             }
             else
             {
-              // CR is first - so add to result string
-              newString += theString.Substring(position, indexCR - position);
+              // CR is first - so add to result string, as CRLF when no LF follows it
+              newString += theString.Substring(position, indexCR - position) + (indexLF == indexCR + 1 ? "" : "\r\n");
               position = indexCR + 1;
             }
           }

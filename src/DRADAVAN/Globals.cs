@@ -72,7 +72,7 @@ namespace DRADAVAN
         public static void CreateHelpFile()
         {
             string theFullFileName;
-            string theFileCreationHeader = "[Config]\r\n";
+            string theFileCreationHeader = HTML_HelpFile.c_EmptyHead + HTML_HelpFile.c_EmptyTail;
             string theRootDirectory = GetParentDirectory(Directory.GetCurrentDirectory(), m_ParentDirectoryLevel) + Path.DirectorySeparatorChar;
             theFullFileName = theRootDirectory + HTML_HelpFile.c_DefaultFilename;
             if (!File.Exists(theFullFileName))

@@ -189,7 +189,6 @@ namespace DRADAVAN
 						Type				aParentType;
 						string			aParentTypeValue;
 						string			aParentTypeName;
-						int					aTypeNameLen				= "System.Windows.Forms.".Length;
 
 						string			aControlName;
 						Type				aControlType;
@@ -225,7 +224,7 @@ namespace DRADAVAN
 								aParentName				= aParentControl.Name;
 								aParentType				= aParentControl.GetType();
 								aParentTypeValue	= aParentType.ToString();
-								aParentTypeName		= aParentTypeValue.Substring(aTypeNameLen);
+								aParentTypeName		= aParentType.Name;
 
 								if (aParentTypeName == "TabControl")
 									{
@@ -234,7 +233,7 @@ namespace DRADAVAN
 												aControlName			= aChildControl.Name;
 												aControlType			= aChildControl.GetType();
 												aControlTypeValue	= aControlType.ToString();
-												aControlTypeName	= aControlTypeValue.Substring(aTypeNameLen);
+												aControlTypeName	= aControlType.Name;
 												
 												if (aControlTypeName == "TabPage")
 													{
@@ -254,7 +253,7 @@ namespace DRADAVAN
 																aControlName		= aPageControl.Name;
 																aControlType		= aPageControl.GetType();
 																aControlTypeValue = aControlType.ToString();
-																aControlTypeName  = aControlTypeValue.Substring(aTypeNameLen);
+																aControlTypeName  = aControlType.Name;
 																
 																//+++ Add only the controls for which we want context help.
 																if ((aIncludedControlTypes.Contains(aControlTypeName) || aIncludedControlNames.Contains(aControlName)) && 

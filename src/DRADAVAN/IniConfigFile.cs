@@ -269,7 +269,7 @@ namespace DRADAVAN
 			NewValue.Clear();
 			for ( int k = Constant.ZERO; true; k++ )
 			{
-				if ( SectionByteArray[k] == Constant.ZERO )
+				if ( SectionByteArray[k] == Constant.ZERO && k > Constant.ZERO )
 				{
 					Sections[i] = NewValue.ToString();
 					i++;
@@ -299,7 +299,7 @@ namespace DRADAVAN
 			Ignore = false;
 			for ( int k = Constant.ZERO; true; k++ )
 			{
-				if ( OptionByteArray[k] == Constant.ZERO )
+				if ( OptionByteArray[k] == Constant.ZERO && k > Constant.ZERO )
 				{
 					Keys[i] = NewValue.ToString();
 					i++;

@@ -55,6 +55,7 @@ namespace PRIRENIA_ZKS.Tests
     public void Conversions()
     {
       Assert.Equal("a\r\nb\r\nc", Conv.LF_to_CRLF("a\nb\r\nc"));
+      Assert.Equal("a\r\nb\r\nc\r\nd", Conv.LF_to_CRLF("a\rb\nc\rd"));
       Assert.Equal("415A", Conv.ConvertToHex("AZ"));
       Assert.Equal("F0", Conv.ConvertToHex((byte)0xF0));
       Assert.Equal("Hello World Foo", Conv.CamelCase("hello WORLD foo"));
@@ -144,7 +145,7 @@ namespace PRIRENIA_ZKS.Tests
       Globals.CreateHelpFile();
 
       Assert.True(File.Exists(folder + "Config.ini"));
-      Assert.True(File.Exists(folder + "Help.htm"));
+      Assert.StartsWith("<html>", File.ReadAllText(folder + "Help.htm"));
       Assert.Equal(folder, Globals.ConfigFileDirectory);
       File.Delete(folder + "Config.ini");
       File.Delete(folder + "Help.htm");
@@ -187,6 +188,39 @@ namespace PRIRENIA_ZKS.Tests
       {
         File.Delete(file);
       }
+    }
+
+    [Fact]
+    public void FirstParameter_IsMissingWithNoSectionsOrNoKeys()
+    {
+      string file = Path.Combine(Path.GetTempPath(), "empty-" + Guid.NewGuid().ToString("N") + ".ini");
+      try
+      {
+        File.WriteAllText(file, "");
+        Assert.False(new IniConfigFile(file).GetFirstParameter());
+        File.WriteAllText(file, "[Empty]\r\n");
+        Assert.False(new IniConfigFile(file).GetFirstParameter());
+      }
+      finally
+      {
+        File.Delete(file);
+      }
+    }
+  }
+
+  public class HTML_HelpFileTests
+  {
+    private class Pad : Panel { }
+
+    [Fact]
+    public void SetupContextHelp_TagsAControlOfAnIncludedTypeOutsideWindowsForms()
+    {
+      Form form = new Form();
+      Pad pad = new Pad();
+      form.Controls.Add(pad);
+      HTML_HelpFile.SetupContextHelp(form, delegate { }, delegate { }, new[] { "Pad" }, null, null, "T_Pad");
+
+      Assert.Equal("T_Pad", pad.Tag);
     }
   }
 
