@@ -122,7 +122,9 @@ namespace DRADAVAN
 		// Reset Controls when Exiting Modal State
 		protected void ResetControls()
 		{			
+			for ( int i = this.Controls.Count - 1; i >= 0; i-- ) this.Controls[i].Dispose();
 			this.Controls.Clear();
+			components.Dispose();
 			InitializeComponent();			
 		}
 		#endregion // Basic Form Construction / Initialization

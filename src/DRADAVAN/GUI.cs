@@ -97,6 +97,7 @@ namespace DRADAVAN
       {
         status = FontSelectionStatus.FontSelectionError;
       }
+      dialog.Dispose();
       return status;
     }
     // Color configuration support
@@ -134,6 +135,7 @@ namespace DRADAVAN
         status = ColorSelectionStatus.ColorNotSelected;
       }
 
+      dialog.Dispose();
       return status;
     }
     public static ColorSelectionStatus ConfigureColorBackground(Control theControl)
@@ -168,6 +170,7 @@ namespace DRADAVAN
         status = ColorSelectionStatus.ColorNotSelected;
       }
 
+      dialog.Dispose();
       return status;
     }
     public static string DisplayControlParameters(Control theControl)
@@ -290,8 +293,8 @@ namespace DRADAVAN
         if (fontStrikeout == "True") fs = fs | FontStyle.Strikeout;
 
         // Set the font
-        font = new Font(font, fs);
-        theControl.Font = font;
+        theControl.Font = new Font(font, fs);
+        font.Dispose();
 
         // Set Fore and Back Colors
         theControl.ForeColor = EncodeColor(foreColor);

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Drawing;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using DRADAVAN;
 using Xunit;
@@ -276,6 +277,23 @@ namespace PRIRENIA_ZKS.Tests
       string properties = m_Form.GetMouseClickProperties(m_Button, Click(60, 30));
       Assert.Contains("Name=B1\r\nText=Go\r\nSize={Width=100, Height=50}\r\n", properties);
       Assert.Contains("Button=Left\r\nClicks=1\r\nDelta=0\r\nLocation={X=60,Y=30}\r\nX=60\r\nY=30\r\n", properties);
+    }
+
+    [Fact]
+    public void ResetControls_DisposesTheControlsAndComponentsItReplaces()
+    {
+      foreach (BasicForm form in new[] { new BasicForm(), new BasicApp() })
+      {
+        Control[] controls = new Control[form.Controls.Count];
+        form.Controls.CopyTo(controls, 0);
+        BindingFlags own = BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly;
+        var components = (System.ComponentModel.IContainer)form.GetType().GetField("components", own).GetValue(form);
+        form.GetType().GetMethod("ResetControls", own).Invoke(form, null);
+
+        Assert.All(controls, control => Assert.True(control.IsDisposed));
+        Assert.Empty(components.Components);
+        Assert.Equal(controls.Length, form.Controls.Count);
+      }
     }
   }
 }
