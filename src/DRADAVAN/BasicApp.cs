@@ -31,8 +31,6 @@ namespace DRADAVAN {
 		}//END ActivateContextHelp()
 
 		protected void ResetControls(){
-			for(int i = Controls.Count - 1; i >= 0; i--) Controls[i].Dispose();
-			Controls.Clear();
 			components.Dispose();
 			base.ResetControls();
 			InitializeComponent();

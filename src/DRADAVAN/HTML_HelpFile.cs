@@ -187,12 +187,10 @@ namespace DRADAVAN
 						string			aTag;
 						string			aParentName;
 						Type				aParentType;
-						string			aParentTypeValue;
 						string			aParentTypeName;
 
 						string			aControlName;
 						Type				aControlType;
-						string			aControlTypeValue;
 						string			aControlTypeName;
 						
 						//+++ Combine list of control type names to include in context help with the 
@@ -211,19 +209,16 @@ namespace DRADAVAN
 						aTag							= string.Empty;
 						aParentName				= string.Empty;
 						aParentType				= null;
-						aParentTypeValue	= string.Empty;
 						aParentTypeName		= string.Empty;
 						
 						aControlName			= string.Empty;
 						aControlType			= null;
-						aControlTypeValue	= string.Empty;
 						aControlTypeName	= string.Empty;
 
 						foreach (Control aParentControl in theForm.Controls)
 							{
 								aParentName				= aParentControl.Name;
 								aParentType				= aParentControl.GetType();
-								aParentTypeValue	= aParentType.ToString();
 								aParentTypeName		= aParentType.Name;
 
 								if (aParentTypeName == "TabControl")
@@ -232,7 +227,6 @@ namespace DRADAVAN
 											{
 												aControlName			= aChildControl.Name;
 												aControlType			= aChildControl.GetType();
-												aControlTypeValue	= aControlType.ToString();
 												aControlTypeName	= aControlType.Name;
 												
 												if (aControlTypeName == "TabPage")
@@ -252,7 +246,6 @@ namespace DRADAVAN
 															{
 																aControlName		= aPageControl.Name;
 																aControlType		= aPageControl.GetType();
-																aControlTypeValue = aControlType.ToString();
 																aControlTypeName  = aControlType.Name;
 																
 																//+++ Add only the controls for which we want context help.
